@@ -14,6 +14,7 @@ MeldaLio.doCharge(1);
 MeldaLio.doCharge(2, "coins_500");
 MeldaLio.doCharge("vip_car");
 MeldaLio.newDoCharge("vip_car", 4, 12);
+MeldaLio.doRestore();
 MeldaLio.sendGameLoadCallBack();
 MeldaLio.enterGameLevels("car_07", 12, 2);
 MeldaLio.enter_Lever2();

@@ -266,6 +266,18 @@ public class MeldaLio : MonoBehaviour
     //恢复内购
     public static void doRestore()
     {
+        Debug.LogError("doRestore()");
+        if (Application.platform == RuntimePlatform.Android)
+        {
+            if (mPayClass == null)
+            {
+                mPayClass = new AndroidJavaClass(payPath);
+            }
+            if (mPayClass != null)
+            {
+                mPayClass.CallStatic("doRestore");
+            }
+        }
     }
     
     //支付上传接口

@@ -75,5 +75,6 @@ namespace east.javelin
         public static void doCharge(int productId, string payStr) => CallLog.Add("BuyApi.doCharge", productId, payStr);
         public static void doChargeForString(string productId) => CallLog.Add("BuyApi.doChargeForString", productId);
         public static void newDoCharge(string productId, int position, int level) => CallLog.Add("BuyApi.newDoCharge", productId, position, level);
+        public static void doRestore() => CallLog.Add("BuyApi.doRestore");
     }
 }

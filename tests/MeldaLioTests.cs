@@ -61,6 +61,13 @@ public class MeldaLioTests
     }
 
     [Fact]
+    public void RestoreReachesThePaymentLayer()
+    {
+        MeldaLio.doRestore();
+        Assert.Equal(new[] { "BuyApi.doRestore()" }, CallLog.Lines);
+    }
+
+    [Fact]
     public void EventReportsForwardTheirArgumentsInOrder()
     {
         MeldaLio.sendGameLoadCallBack();
