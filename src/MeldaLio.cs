@@ -474,9 +474,9 @@ public class MeldaLio : MonoBehaviour
             if (mAdClass != null)
             {
                 mAdClass.CallStatic("quitGameLevels",carId,result,level,coinTimes,videoTimes,challengeTimes);
+            }
         }
     }
-}
 
     /// <summary>
     /// Generic event report. The event name and a single parameter string go across as they are.
