@@ -481,7 +481,7 @@ public class MeldaLio : MonoBehaviour
     /// <summary>
     /// Generic event report. The event name and a single parameter string go across as they are.
     /// </summary>
-    public static void commonLog(string logName, string paramsa)
+    public static void commonLog(string logName, string logParams)
     {
         Debug.LogError("commonLog()");
         if (Application.platform == RuntimePlatform.Android)
@@ -492,7 +492,7 @@ public class MeldaLio : MonoBehaviour
             }
             if (mAdClass != null)
             {
-                mAdClass.CallStatic("commonLog", logName, paramsa);
+                mAdClass.CallStatic("commonLog", logName, logParams);
             }
         }
     }

@@ -60,7 +60,7 @@ namespace east.javelin
         public static void userCarInfos(string infos) => CallLog.Add("AdvApi.userCarInfos", infos);
         public static void consume(string car_id, int position, int level) => CallLog.Add("AdvApi.consume", car_id, position, level);
         public static void quitGameLevels(string carId, int result, int level, int coinTimes, int videoTimes, int challengeTimes) => CallLog.Add("AdvApi.quitGameLevels", carId, result, level, coinTimes, videoTimes, challengeTimes);
-        public static void commonLog(string logName, string paramsa) => CallLog.Add("AdvApi.commonLog", logName, paramsa);
+        public static void commonLog(string logName, string logParams) => CallLog.Add("AdvApi.commonLog", logName, logParams);
     }
 
     /// <summary>
